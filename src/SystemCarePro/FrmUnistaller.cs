@@ -1,0 +1,502 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace SystemCarePro
+{
+    public partial class FrmUnistaller : Form
+    {
+        /// <summary>
+        /// Filled once during Load. Its positions are the indexes stored in the hidden list view
+        /// column.
+        /// </summary>
+        private List<SoftwaresData> AllSoftwares = new List<SoftwaresData>();
+
+        public FrmUnistaller()
+        {
+            InitializeComponent();
+        }
+
+
+        private async void FrmUnistaller_Load(object sender, EventArgs e)
+        {
+            // panel3 covers the list while it is filled and is hidden at the end of Load.
+            panel3.BringToFront();
+            await Task.Run(()=>
+            {
+                // The delay keeps the loading panel on screen for at least 1.2 seconds before the
+                // scan starts.
+                System.Threading.Thread.Sleep(1200);      
+                {
+                    var withBlock = new Microsoft.VisualBasic.Devices.Computer();
+                    foreach (string SubKeyNameS in withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall").GetSubKeyNames())
+                    {
+                        SoftwaresData Software = new SoftwaresData();
+                        try
+                        {
+                            // When DisplayName is missing, GetValue returns null and ToString
+                            // throws. The catch then skips the entry, so unnamed keys never reach
+                            // the list.
+                            Software.SoftwareName = withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayName").ToString();
+                        }
+                        catch (Exception ex)
+                        {
+                            continue;
+                        }
+                        try
+                        {
+                            // A missing Publisher, DisplayVersion or DisplayIcon throws the same
+                            // way and is shown as "-" instead of dropping the entry.
+                            Software.SoftwarePublisher = withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("Publisher").ToString();
+                        }
+                        catch (Exception ex)
+                        {
+                            Software.SoftwarePublisher = "-";
+                        }
+
+                        try
+                        {
+                            Software.SoftwareVersion = withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayVersion").ToString();
+                        }
+                        catch (Exception ex)
+                        {
+                            Software.SoftwareVersion = "-";
+                        }
+
+                        try
+                        {
+                            Software.SoftwareIcon = withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayIcon").ToString();
+                        }
+                        catch (Exception ex)
+                        {
+                            Software.SoftwareIcon = "-";
+                        }
+
+                        try
+                        {
+                            if (withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate") == null)
+                            {
+                                Software.InstallationDate = "-";
+                            }
+                            else
+                            {
+                                string dd = withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate").ToString();
+                                // InstallDate is cut as yyyyMMdd, for example "20190315" becomes
+                                // "2019\03\15". A value shorter than 6 characters makes Substring
+                                // throw, which the catch below turns into "-".
+                                dd = dd.Substring(0, 4) + @"\" + dd.Substring(4, 2) + @"\" + dd.Substring(6);
+                                Software.InstallationDate = dd;
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            Software.InstallationDate = "-";
+                        }
+                        // These source tags ("HCU", "HLM", "HLM:WOW6432") must match the strings
+                        // compared in button1_Click exactly. An entry with any other tag does
+                        // nothing when uninstalled.
+                        Software.RegistreKey = "HCU";
+                        Software.SoftwareKeyName = SubKeyNameS;
+                        string UninstallString = "";
+                        try
+                        {
+                            UninstallString = withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("UninstallString").ToString();
+                        }
+                        catch (Exception ex)
+                        {
+                        }
+
+                        // Only entries that have a non-empty UninstallString are listed, because
+                        // nothing else can be run from button1_Click.
+                        if (UninstallString != "")
+                        {
+                            AllSoftwares.Add(Software);
+                        }
+                    }
+                }
+
+                // This code runs on a pool thread, so label changes must be marshalled to the UI
+                // thread through Invoke.
+                label3.Invoke(new MethodInvoker(()=>
+                {
+                    label3.Text = "Loading Programs(45%) ...";
+                }));
+
+                System.Threading.Thread.Sleep(200);
+                {
+                    // The explicit 64-bit view reads the 64-bit Uninstall key whatever the bitness
+                    // of this process. 32-bit programs are read separately from Wow6432Node below.
+                    var withBlock = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
+                    foreach (string SubKeyNameS in withBlock.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall").GetSubKeyNames())
+                    {
+                        SoftwaresData Software = new SoftwaresData();
+                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayName") == null)
+                        {
+                            continue;
+                        }
+
+                        Software.SoftwareName = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayName").ToString();
+
+                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("Publisher") == null)
+                        {
+                            Software.SoftwarePublisher = "-";
+                        }
+                        else
+                        {
+                            Software.SoftwarePublisher = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("Publisher").ToString();
+                        }
+
+                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayVersion") != null)
+                        {
+                            Software.SoftwareVersion = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayVersion").ToString();
+                        }
+                        else
+                        {
+                            Software.SoftwareVersion = "-";
+                        }
+
+                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayIcon") != null)
+                        {
+                            Software.SoftwareIcon = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayIcon").ToString();
+                        }
+                        else
+                        {
+                            Software.SoftwareIcon = "-";
+                        }
+
+                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate") == null)
+                        {
+                            Software.InstallationDate = "-";
+                        }
+                        else
+                        {
+                            string dd = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate").ToString();
+                            // Same yyyyMMdd split, for example "20190315" becomes "2019\03\15".
+                            // There is no try here, so the value needs at least 6 characters.
+                            dd = dd.Substring(0, 4) + @"\" + dd.Substring(4, 2) + @"\" + dd.Substring(6);
+                            Software.InstallationDate = dd;
+                        }
+
+                        Software.RegistreKey = "HLM";
+                        Software.SoftwareKeyName = SubKeyNameS;
+                        string UninstallString = "";
+                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("UninstallString") != null)
+                        {
+                            UninstallString = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("UninstallString").ToString();
+                        }
+
+                        if (UninstallString != "")
+                        {
+                            AllSoftwares.Add(Software);
+                        }
+                    }
+                }
+
+                label3.Invoke(new MethodInvoker(() =>
+                {
+                    label3.Text = "Loading Programs(70%) ...";
+                }));
+
+                {
+                    var withBlock = new Microsoft.VisualBasic.Devices.Computer();
+                    System.Threading.Thread.Sleep(200);
+                    foreach (string SubKeyNameS in withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall").GetSubKeyNames())
+                    {
+                        SoftwaresData Software = new SoftwaresData();
+                        if (withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayName") != null)
+                        {
+                            Software.SoftwareName = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayName").ToString();
+                        }
+                        else
+                        {
+                            continue;
+                        }
+
+                        if (withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("Publisher") == null)
+                        {
+                            Software.SoftwarePublisher = "-";
+                        }
+                        else
+                        {
+                            Software.SoftwarePublisher = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("Publisher").ToString();
+                        }
+
+                        if (withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayIcon") == null)
+                        {
+                            Software.SoftwareIcon = "-";
+                        }
+                        else
+                        {
+                            Software.SoftwareIcon = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayIcon").ToString();
+                        }
+
+                        if (withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayVersion") == null)
+                        {
+                            Software.SoftwareVersion = "-";
+                        }
+                        else
+                        {
+                            Software.SoftwareVersion = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayVersion").ToString();
+                        }
+
+                        if (withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate") == null)
+                        {
+                            Software.InstallationDate = "-";
+                        }
+                        else
+                        {
+                            string dd = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate").ToString();
+                            // Same yyyyMMdd split as the other two sources, for example "20190315"
+                            // becomes "2019\03\15".
+                            dd = dd.Substring(0, 4) + @"\" + dd.Substring(4, 2) + @"\" + dd.Substring(6);
+                            Software.InstallationDate = dd;
+                        }
+
+                        Software.RegistreKey = "HLM:WOW6432";
+                        Software.SoftwareKeyName = SubKeyNameS;
+                        string UninstallString = "";
+                        if (withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("UninstallString") != null)
+                        {
+                            UninstallString = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("UninstallString").ToString();
+                        }
+
+                        if (UninstallString != "")
+                        {
+                            AllSoftwares.Add(Software);
+                        }
+                    }
+                }
+            });
+
+            // This runs after the await, back on the UI thread, so AllSoftwares is complete before
+            // it is read below.
+            label3.Invoke(new MethodInvoker(() =>
+            {
+                label3.Text = "Loading Programs(90%) ...";
+            }));
+
+            var IconExts = new List<string>() { ".png",".ico",".icon",".jpeg",".jpg"};
+            // Slots 0 and 1 of imageList1 already hold setup.ico and stop.ico from the designer.
+            // The counter is raised before each use, so the first icon added gets index 2, the
+            // next 3, and so on, matching its slot in the list.
+            int IconIndex = 1;
+            // Starts at -1 and is raised at the top of each pass, so the first software gets 0.
+            // Every entry in AllSoftwares gets a row, so this always equals the entry's list
+            // position.
+            int SoftIndex = -1;
+            foreach (SoftwaresData software in AllSoftwares)
+            {
+                SoftIndex += 1;
+                var Item = new ListViewItem();
+                try
+                {
+                    // "-" and any value with text after the path, such as a trailing ",0" icon
+                    // index, fail File.Exists and get the default image 0.
+                    if (File.Exists(software.SoftwareIcon))
+                    {
+                        var fileInfo = new FileInfo(software.SoftwareIcon);
+                        // This is an exact, case-sensitive match, so ".ICO" misses here. An icon
+                        // path ending in ".exe" in any case falls through to the next branch.
+                        if (IconExts.Contains(fileInfo.Extension))
+                        {
+                            Image Icon = Image.FromFile(software.SoftwareIcon);
+                            imageList1.Images.Add(Icon);
+                            IconIndex += 1;
+                            Item.ImageIndex = IconIndex;
+                            (Icon).Dispose();
+                        }
+                        else if(software.SoftwareIcon.ToLower().Contains(".exe"))
+                        {
+                            Image Icon = System.Drawing.Icon.ExtractAssociatedIcon(software.SoftwareIcon).ToBitmap();
+                            imageList1.Images.Add(Icon);
+                            IconIndex += 1;
+                            Item.ImageIndex = IconIndex;
+                            (Icon).Dispose();
+                        }
+                    }
+                    else
+                    {
+                        Item.ImageIndex = 0;
+                    }
+                }
+                catch
+                {
+                    Item.ImageIndex = 0;
+                }
+
+                Item.Text = software.SoftwareName;
+                Item.SubItems.Add(software.SoftwarePublisher);
+                Item.SubItems.Add(software.SoftwareVersion);
+                Item.SubItems.Add(software.InstallationDate);
+                // The hidden fifth column (width 0) stores the entry's position in AllSoftwares.
+                // The list view sorts its items by name, so the row order no longer matches the
+                // list, and button1_Click reads this column instead of the row index.
+                Item.SubItems.Add(SoftIndex.ToString());
+                listView4.Items.Add(Item);
+            }
+
+            label3.Invoke(new MethodInvoker(()=>
+            {
+                label3.Text = "Loading Programs(100%) ...";
+            }));
+            // The total counts every entry in AllSoftwares, which is also the number of rows
+            // added.
+            listView4.Columns[0].Text = "Name ( Total:" + AllSoftwares.Count + " )";
+            panel3.Visible = false;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            string UninstallString = string.Empty;
+            // The button is enabled only while a row is selected, and MultiSelect is off, so
+            // SelectedItems[0] is the single chosen row. Its hidden column gives back the
+            // AllSoftwares position.
+            int Index = int.Parse(listView4.SelectedItems[0].SubItems[4].Text);
+            if (AllSoftwares[Index].RegistreKey == "HLM")
+            {
+                string RegistreName = AllSoftwares[Index].SoftwareKeyName;
+                try
+                {
+                    // The uninstall command is read again from the registry at click time rather
+                    // than kept in SoftwaresData. If the read fails, UninstallString stays empty.
+                    UninstallString = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + RegistreName).GetValue("UninstallString").ToString();
+                }
+                catch (Exception ex)
+                {
+                }
+
+                try
+                {
+                    // Any exception from starting or waiting on the uninstaller is swallowed, and
+                    // the list is not refreshed afterwards.
+                    var Install = new System.Diagnostics.Process();
+                    Install.StartInfo.FileName = UninstallString;
+                    var v = new FrmCheckProcess(Install);
+                    var f = new FrmBack();
+                    // The FrmBack form is shown modeless and owned by this window. ShowDialog then
+                    // blocks until the process dialog closes, after which the FrmBack form is
+                    // closed.
+                    f.Show(this);
+                    f.BringToFront();
+                    v.BringToFront();
+                    v.ShowDialog();
+                    f.Close();
+                }
+                catch (Exception ex)
+                {
+                }
+            }
+            else if (AllSoftwares[Index].RegistreKey == "HLM:WOW6432")
+            {
+                var org = new Microsoft.VisualBasic.Devices.Computer();
+                string RegistreName = AllSoftwares[Index].SoftwareKeyName;
+                try
+                {
+                    UninstallString = org.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + RegistreName).GetValue("UninstallString").ToString();
+                }
+                catch (Exception ex)
+                {
+                }
+
+                try
+                {
+                    var Install = new System.Diagnostics.Process();
+                    Install.StartInfo.FileName = UninstallString;
+                    var v = new FrmCheckProcess(Install);
+                    var f = new FrmBack();
+                    f.Show(this);
+                    f.BringToFront();
+                    v.BringToFront();
+                    v.ShowDialog();
+                    f.Close();
+                }
+                catch (Exception ex)
+                {
+                }
+            }
+            else if (AllSoftwares[Index].RegistreKey == "HCU")
+            {
+                var org = new Microsoft.VisualBasic.Devices.Computer();
+                string RegistreName = AllSoftwares[Index].SoftwareKeyName;
+                try
+                {
+                    UninstallString = org.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + RegistreName).GetValue("UninstallString").ToString();
+                }
+                catch (Exception ex)
+                {
+                }
+
+                try
+                {
+                    var Install = new System.Diagnostics.Process();
+                    Install.StartInfo.FileName = UninstallString;
+                    var v = new FrmCheckProcess(Install);
+                    var f = new FrmBack();
+                    f.Show(this);
+                    f.BringToFront();
+                    v.BringToFront();
+                    v.ShowDialog();
+                    f.Close();
+                }
+                catch (Exception ex)
+                {
+                }
+            }
+        }
+
+        private void label2_MouseHover(object sender, EventArgs e)
+        {
+            var Label = (Label)sender;
+            Label.BackColor = ColorTranslator.FromHtml("#353f57");
+        }
+
+        private void label2_MouseMove(object sender, MouseEventArgs e)
+        {
+            var Label = (Label)sender;
+            // MouseMove sets the hover colour again, so the highlight returns after MouseLeave
+            // cleared it while the pointer is still over the label.
+            Label.BackColor = ColorTranslator.FromHtml("#353f57");
+
+
+        }
+
+        private void label2_MouseLeave(object sender, EventArgs e)
+        {
+            var Label = (Label)sender;
+            Label.BackColor = Color.Transparent;
+        }
+
+        private void label2_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void listView4_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (listView4.SelectedItems.Count > 0)
+            {
+                btnUnistall.Enabled = true;
+            }
+            else
+            {
+                btnUnistall.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// Fade-in: the designer starts Opacity at 0 and ticks every 20 ms. At +0.1 per tick it
+        /// reaches full opacity in about ten ticks, roughly 200 ms, and then the timer stops.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            if (Opacity < 1)
+                Opacity += 0.1;
+            else
+                timer1.Enabled = false;
+        }
+    }
+}
