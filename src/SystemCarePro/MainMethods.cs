@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Xml.Serialization;
+using IWshRuntimeLibrary;
+using Microsoft.VisualBasic;
+
+namespace SystemCarePro
+{
+    /// <summary>
+    /// File, recycle bin and shortcut helpers for the scan, and the storage of the sections and
+    /// the settings. Path here is the project's own record, so System.IO.Path is written out.
+    /// </summary>
+    public static class MainMethods
+    {
+        [StructLayout(LayoutKind.Sequential)]
+        struct SHQUERYRBINFO
+        {
+            public int cbSize;
+            public long i64Size;
+            public long i64NumItems;
+        }
+
+        [DllImport("shell32.dll", CharSet = CharSet.Unicode)]
+        static extern int SHQueryRecycleBin(string pszRootPath, ref SHQUERYRBINFO pSHQueryRBInfo);
+
+        [DllImport("shell32.dll", CharSet = CharSet.Unicode)]
+        static extern int SHEmptyRecycleBin(IntPtr hwnd, string pszRootPath, uint dwFlags);
+
+        // SHERB_NOCONFIRMATION | SHERB_NOPROGRESSUI | SHERB_NOSOUND
+        const uint SilentEmpty = 0x1 | 0x2 | 0x4;
+
+        public static readonly string SectionsFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sections.xml");
+
+        public static string SettingsFile
+        {
+            get { return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SystemCarePro", "Settings.xml"); }
+        }
+
+        /// <summary>
+        /// True when the file cannot be opened for exclusive use, as while another program holds it.
+        /// </summary>
+        public static bool IsFileLocked(string path)
+        {
+            try
+            {
+                using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None))
+                    return false;
+            }
+            catch (Exception)
+            {
+                return true;
+            }
+        }
+
+        public static long GetFileSize(string path)
+        {
+            return new FileInfo(path).Length;
+        }
+
+        /// <summary>
+        /// Total bytes in the recycle bins of all drives.
+        /// </summary>
+        public static long GetRecycleSize()
+        {
+            var info = new SHQUERYRBINFO { cbSize = Marshal.SizeOf(typeof(SHQUERYRBINFO)) };
+            SHQueryRecycleBin(null, ref info);
+            return info.i64Size;
+        }
+
+        public static void emptyRecycleBin()
+        {
+            SHEmptyRecycleBin(IntPtr.Zero, null, SilentEmpty);
+        }
+
+        public static string GetShortcutTargetFile(string shortcut)
+        {
+            dynamic shell = Interaction.CreateObject("WScript.Shell");
+            IWshShortcut link = (IWshShortcut)shell.CreateShortcut(shortcut);
+            return link.TargetPath;
+        }
+
+        public static List<Section> LoadSections()
+        {
+            using (var stream = File.OpenRead(SectionsFile))
+                return (List<Section>)new XmlSerializer(typeof(List<Section>)).Deserialize(stream);
+        }
+
+        /// <summary>
+        /// The saved settings, or the defaults while none are saved.
+        /// </summary>
+        public static Settings LoadProgramSettings()
+        {
+            if (!File.Exists(SettingsFile))
+                return new Settings();
+            using (var stream = File.OpenRead(SettingsFile))
+                return (Settings)new XmlSerializer(typeof(Settings)).Deserialize(stream);
+        }
+
+        public static void SaveProgramSettins(Settings settings)
+        {
+            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(SettingsFile));
+            using (var stream = File.Create(SettingsFile))
+                new XmlSerializer(typeof(Settings)).Serialize(stream, settings);
+        }
+    }
+}
