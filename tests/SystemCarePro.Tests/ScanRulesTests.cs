@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SystemCarePro;
+using Xunit;
+using Path = System.IO.Path;
+using Registry = Microsoft.Win32.Registry;
+
+namespace SystemCareProTests
+{
+    /// <summary>
+    /// The rules of a pass over sections made for the test: what each operation takes, what it
+    /// leaves, and how it is counted.
+    /// </summary>
+    public class ScanRulesTests
+    {
+        static Section Section(int id, params Junk[] junks)
+        {
+            return new Section { ID = id, Name = "Section " + id, Junks = junks.ToList() };
+        }
+
+        static Junk Junk(bool enabled, string fullPath, string operation, params string[] names)
+        {
+            var path = new SystemCarePro.Path { FullPath = fullPath, Operation = operation, FilesName = names.Length == 0 ? null : names.ToList() };
+            return new Junk { Name = fullPath, Enabled = enabled, Paths = new List<SystemCarePro.Path> { path } };
+        }
+
+        static List<string> Details(Form form, string label)
+        {
+            Ui.Get<ToolStripLabel>(form, label).PerformClick();
+            return Ui.Get<ListBox>(form, "listBox1").Items.Cast<string>().ToList();
+        }
+
+        static void ScanThenClean(List<Section> sections, System.Func<Form, bool> afterScan)
+        {
+            Ui.Run(() => new FrmScan(sections, new Settings()), form => Ui.Get<Panel>(form, "panel5").Visible, afterScan, form =>
+            {
+                Ui.Get<Button>(form, "btnClean").PerformClick();
+                return true;
+            }, form => Ui.Text(form, "label4") == "Clean Finished");
+        }
+
+        [Fact]
+        public void FilesAreTakenWholeFolderOrByNameAndLockedOrDisabledOnesAreLeft()
+        {
+            using (var user = new UserFolders())
+            {
+                string folder = Path.Combine(user.Root, "cache"), profile = Path.Combine(user.Root, "profile");
+                string log = user.File(Path.Combine(folder, "a.log"), 3000), data = user.File(Path.Combine(folder, "b.dat"), 7000);
+                string locked = user.File(Path.Combine(folder, "locked.tmp"), 100), sub = user.File(Path.Combine(folder, "sub", "c.log"), 10);
+                string history = user.File(Path.Combine(profile, "History"), 500), other = user.File(Path.Combine(profile, "Other"), 10);
+                var sections = new List<Section>
+                {
+                    Section(1, Junk(true, folder, "del")),
+                    Section(2, Junk(true, profile, "del", "History", "Missing")),
+                    Section(3, Junk(false, profile, "del", "Other")),
+                };
+                using (new FileStream(locked, FileMode.Open, FileAccess.Read, FileShare.None))
+                    ScanThenClean(sections, form =>
+                    {
+                        Assert.Equal(new[] { log, data }.OrderBy(f => f), Details(form, "btnWindowsExplorer").OrderBy(f => f));
+                        Assert.Equal(10000L, Ui.Get<ToolStripLabel>(form, "btnWindowsExplorer").Tag);
+                        Assert.Equal(new[] { profile + "\\History" }, Details(form, "btnSystem"));
+                        Assert.False(Ui.Get<ToolStripLabel>(form, "btnAdvanced").Visible);
+                        Assert.Equal("3 items", Ui.Text(form, "lblTotalJunks"));
+                        return true;
+                    });
+                Assert.False(File.Exists(log) || File.Exists(data) || File.Exists(history));
+                Assert.True(File.Exists(locked) && File.Exists(sub) && File.Exists(other));
+            }
+        }
+
+        [Fact]
+        public void RegistryJunkIsCountedByValuesOrByTextAndOnlyNamedValuesAreCleaned()
+        {
+            string key = @"Software\SystemCareProTests\" + System.Guid.NewGuid().ToString("N");
+            using (var whole = Registry.CurrentUser.CreateSubKey(key + @"\Whole"))
+            using (var named = Registry.CurrentUser.CreateSubKey(key + @"\Named"))
+            {
+                whole.SetValue("a", "1");
+                whole.SetValue("b", "22");
+                named.SetValue("File1", @"C:\a.txt");
+                named.SetValue("File2", "xyz");
+                named.SetValue("Other", "keep");
+            }
+            try
+            {
+                var sections = new List<Section>
+                {
+                    Section(7, Junk(true, @"CurrentUser\" + key + @"\Whole", "delReg")),
+                    Section(8, Junk(true, @"CurrentUser\" + key + @"\Named", "delReg", "File1", "File2", "Missing")),
+                };
+                ScanThenClean(sections, form =>
+                {
+                    Assert.StartsWith("Registry Key Data : ", Assert.Single(Details(form, "btnUtilities")));
+                    Assert.Equal("2", Ui.Get<ToolStripLabel>(form, "btnUtilities").Tag.ToString());
+                    Assert.Equal(new[] { @"Registry Key Data : C:\a.txt", "Registry Key Data : xyz" }, Details(form, "btnWindowsApps"));
+                    Assert.Equal("11", Ui.Get<ToolStripLabel>(form, "btnWindowsApps").Tag.ToString());
+                    return true;
+                });
+                Assert.Empty(Registry.CurrentUser.OpenSubKey(key + @"\Whole").GetValueNames());
+                Assert.Equal(new[] { "Other" }, Registry.CurrentUser.OpenSubKey(key + @"\Named").GetValueNames());
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(key);
+            }
+        }
+    }
+}

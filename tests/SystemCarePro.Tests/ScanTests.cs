@@ -1,0 +1,118 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SystemCarePro;
+using Xunit;
+using Path = System.IO.Path;
+
+namespace SystemCareProTests
+{
+    /// <summary>
+    /// The scan window as Program opens it, over the shipped sections in fresh user folders.
+    /// </summary>
+    public class ScanTests : System.IDisposable
+    {
+        readonly UserFolders user = new UserFolders();
+        readonly string bigTemp, smallTemp, thumbs, recent, broken, good, target;
+
+        public ScanTests()
+        {
+            bigTemp = user.File(Path.Combine(user.Data, "Temp", "big.tmp"), 3 * 1048576);
+            smallTemp = user.File(Path.Combine(user.Data, "Temp", "small.tmp"), 1000);
+            thumbs = user.File(Path.Combine(user.Data, "Microsoft", "Windows", "Explorer", "thumbcache_32.db"), 2048);
+            user.File(Path.Combine(user.Data, "Microsoft", "Windows", "Explorer", "iconcache_32.db"), 100);
+            user.File(Path.Combine(user.Data, "Microsoft", "Windows", "Explorer", "old", "thumbcache_16.db"), 100);
+            recent = Path.Combine(Directory.CreateDirectory(Path.Combine(user.Config, "Microsoft", "Windows", "Recent")).FullName, "report.lnk");
+            UserFolders.Shortcut(recent, "/nowhere/report.txt");
+            target = user.File(Path.Combine(user.Root, "kept.txt"), 10);
+            broken = Path.Combine(user.Desktop, "broken.lnk");
+            UserFolders.Shortcut(broken, "/nowhere/gone.exe");
+            good = Path.Combine(user.Desktop, "good.lnk");
+            UserFolders.Shortcut(good, target);
+            user.File(Path.Combine(user.Trash, "files", "old.bin"), 5000);
+            user.File(Path.Combine(user.Trash, "info", "old.bin.trashinfo"), 50);
+        }
+
+        public void Dispose()
+        {
+            user.Dispose();
+        }
+
+        static Form Open()
+        {
+            return new FrmScan(MainMethods.LoadSections(), MainMethods.LoadProgramSettings());
+        }
+
+        static bool Finished(Form form)
+        {
+            return Ui.Get<Panel>(form, "panel5").Visible;
+        }
+
+        [Fact]
+        public void ScanFindsTheJunkOfEverySectionAndShowsTheSizes()
+        {
+            Ui.Run(Open, Finished, form =>
+            {
+                long explorer = new FileInfo(recent).Length + 2048 + new FileInfo(broken).Length;
+                Assert.Equal("Windows Explorer - " + explorer / 1024 + " KB", Ui.Text(form, "btnWindowsExplorer"));
+                Assert.Equal("System Junks - 3 MB", Ui.Text(form, "btnSystem"));
+                Assert.Equal("Advanced Junks ", Ui.Text(form, "btnAdvanced"));
+                Assert.Equal("7 items", Ui.Text(form, "lblTotalJunks"));
+                Assert.Equal("03 MB", Ui.Text(form, "lblTotalJunksSize"));
+                return true;
+            });
+        }
+
+        [Fact]
+        public void SectionDetailsListTheItemsFoundWithTheirCountAndSize()
+        {
+            Ui.Run(Open, Finished, form =>
+            {
+                Ui.Get<ToolStripLabel>(form, "btnSystem").PerformClick();
+                var items = Ui.Get<ListBox>(form, "listBox1").Items.Cast<string>().ToList();
+                Assert.Equal(new[] { "big.tmp", "small.tmp", "Recycle Bin" }, items.Select(Path.GetFileName));
+                Assert.Equal("3 items", Ui.Text(form, "lblSectionJunks"));
+                Assert.Equal("3 MB", Ui.Text(form, "lblSectionJunksSize"));
+                Ui.Get<ToolStripLabel>(form, "btnWindowsExplorer").PerformClick();
+                items = Ui.Get<ListBox>(form, "listBox1").Items.Cast<string>().ToList();
+                Assert.Equal(new[] { "report.lnk", "thumbcache_32.db", "broken.lnk" }, items.Select(Path.GetFileName));
+                Assert.EndsWith(" KB", Ui.Text(form, "lblSectionJunksSize"));
+                return true;
+            });
+        }
+
+        [Fact]
+        public void CleanDeletesWhatTheScanFoundAndSavesTheTotal()
+        {
+            long shortcuts = new FileInfo(recent).Length + new FileInfo(broken).Length;
+            Ui.Run(Open, Finished, form =>
+            {
+                Ui.Get<Button>(form, "btnClean").PerformClick();
+                return true;
+            }, form => Ui.Text(form, "label4") == "Clean Finished");
+            Assert.False(File.Exists(bigTemp) || File.Exists(smallTemp) || File.Exists(thumbs) || File.Exists(recent) || File.Exists(broken));
+            Assert.True(File.Exists(good) && File.Exists(target));
+            Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(user.Trash, "files")));
+            Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(user.Trash, "info")));
+            Settings saved = MainMethods.LoadProgramSettings();
+            Assert.Equal((ulong)(3 * 1048576 + 1000 + 5000 + 2048 + shortcuts), saved.TotalSaved);
+            Assert.NotNull(saved.LastScan);
+        }
+
+        [Fact]
+        public void AutoCleanAndCloseAfterCleanTickedInTheWindowRunAndAreKept()
+        {
+            Ui.Run(Open, form =>
+            {
+                Ui.Get<CheckBox>(form, "chkAutoClean").Checked = true;
+                Ui.Get<CheckBox>(form, "chkCloseClean").Checked = true;
+                return true;
+            }, form => false);
+            Assert.False(File.Exists(bigTemp) || File.Exists(broken));
+            Settings saved = MainMethods.LoadProgramSettings();
+            Assert.True(saved.AutoClean && saved.CloseAfterClean && !saved.ShutdownAfterClean);
+            Assert.True(saved.TotalSaved > 3 * 1048576);
+            Assert.NotNull(saved.LastScan);
+        }
+    }
+}
