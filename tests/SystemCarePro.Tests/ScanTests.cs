@@ -114,5 +114,30 @@ namespace SystemCareProTests
             Assert.True(saved.TotalSaved > 3 * 1048576);
             Assert.NotNull(saved.LastScan);
         }
+
+        [Fact]
+        public void ShutdownAfterCleanAsksForAShutdownInTenSeconds()
+        {
+            string repo = System.AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(repo, "stubs", "Shutdown")))
+                repo = Path.GetDirectoryName(repo.TrimEnd('/'));
+            System.Environment.SetEnvironmentVariable("PATH", Path.Combine(repo, "stubs") + ":" + System.Environment.GetEnvironmentVariable("PATH"));
+            string log = Path.Combine(user.Data, "shutdown.log");
+            Ui.Run(Open, form =>
+            {
+                Ui.Get<CheckBox>(form, "chkShutdwonClean").Checked = true;
+                return true;
+            }, Finished, form =>
+            {
+                Ui.Get<Button>(form, "btnClean").PerformClick();
+                return true;
+            }, form => File.Exists(log), form =>
+            {
+                Assert.EndsWith("Shutdown -s -t 10", File.ReadAllText(log).Trim());
+                Assert.Equal("Clean Finished", Ui.Text(form, "label4"));
+                return true;
+            });
+            Assert.True(MainMethods.LoadProgramSettings().ShutdownAfterClean);
+        }
     }
 }
