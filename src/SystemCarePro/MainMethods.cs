@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using IWshRuntimeLibrary;
@@ -83,8 +84,15 @@ namespace SystemCarePro
 
         public static List<Section> LoadSections()
         {
+            List<Section> sections;
             using (var stream = File.OpenRead(SectionsFile))
-                return (List<Section>)new XmlSerializer(typeof(List<Section>)).Deserialize(stream);
+                sections = (List<Section>)new XmlSerializer(typeof(List<Section>)).Deserialize(stream);
+            // A Path without FilesName comes back with an empty list; the scan takes no list as
+            // every file, or the whole registry key, so it is made null again.
+            foreach (Path path in sections.SelectMany(s => s.Junks).SelectMany(j => j.Paths))
+                if (path.FilesName != null && path.FilesName.Count == 0)
+                    path.FilesName = null;
+            return sections;
         }
 
         /// <summary>
