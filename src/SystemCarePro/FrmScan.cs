@@ -253,9 +253,9 @@ namespace SystemCarePro
                         // Takes the first profile folder whose name contains "default", e.g.
                         // "x1y2.default-release". If none matches, FirefoxProfile stays the
                         // Profiles folder itself.
-                        if(prof.Substring(prof.LastIndexOf('\\')+1).Contains("default"))
+                        if(System.IO.Path.GetFileName(prof).Contains("default"))
                         {
-                            FirefoxProfile = FirefoxProfile + "\\" + prof.Substring(prof.LastIndexOf('\\') + 1);
+                            FirefoxProfile = FirefoxProfile + "\\" + System.IO.Path.GetFileName(prof);
                             break;
                         }
                     }
@@ -265,9 +265,9 @@ namespace SystemCarePro
                 {
                     foreach (string prof in Directory.GetDirectories(LocalFirefoxProfile))
                     {
-                        if (prof.Substring(prof.LastIndexOf('\\') + 1).Contains("default"))
+                        if (System.IO.Path.GetFileName(prof).Contains("default"))
                         {
-                            LocalFirefoxProfile = LocalFirefoxProfile + "\\" + prof.Substring(prof.LastIndexOf('\\') + 1);
+                            LocalFirefoxProfile = LocalFirefoxProfile + "\\" + System.IO.Path.GetFileName(prof);
                             break;
                         }
                     }

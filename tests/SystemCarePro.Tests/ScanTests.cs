@@ -139,5 +139,22 @@ namespace SystemCareProTests
             });
             Assert.True(MainMethods.LoadProgramSettings().ShutdownAfterClean);
         }
+
+        [Fact]
+        public void FirefoxJunkIsFoundInTheDefaultProfileFolders()
+        {
+            string profiles = Path.Combine("Mozilla", "Firefox", "Profiles");
+            user.File(Path.Combine(user.Config, profiles, "a1b2.other", "cookies.sqlite"), 10);
+            string cookies = user.File(Path.Combine(user.Config, profiles, "x1y2.default-release", "cookies.sqlite"), 4096);
+            string entry = user.File(Path.Combine(user.Data, profiles, "x1y2.default-release", "cache2", "entries", "E1"), 8192);
+            Ui.Run(Open, Finished, form =>
+            {
+                Ui.Get<ToolStripLabel>(form, "btnFirefox").PerformClick();
+                var items = Ui.Get<ListBox>(form, "listBox1").Items.Cast<string>();
+                Assert.Equal(new[] { entry, cookies }, items.Select(i => i.Replace('\\', '/')));
+                Assert.Equal("Mozilla Firefox - 12 KB", Ui.Text(form, "btnFirefox"));
+                return true;
+            });
+        }
     }
 }
