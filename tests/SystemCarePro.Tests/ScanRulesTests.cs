@@ -74,7 +74,7 @@ namespace SystemCareProTests
         [Fact]
         public void RegistryJunkIsCountedByValuesOrByTextAndOnlyNamedValuesAreCleaned()
         {
-            string key = @"Software\SystemCareProTests\" + System.Guid.NewGuid().ToString("N");
+            string key = @"Software\SystemCareProTests-" + System.Guid.NewGuid().ToString("N");
             using (var whole = Registry.CurrentUser.CreateSubKey(key + @"\Whole"))
             using (var named = Registry.CurrentUser.CreateSubKey(key + @"\Named"))
             {

@@ -85,17 +85,27 @@ namespace SystemCareProTests
         public void CleanDeletesWhatTheScanFoundAndSavesTheTotal()
         {
             long shortcuts = new FileInfo(recent).Length + new FileInfo(broken).Length;
-            Ui.Run(Open, Finished, form =>
+            string clipboard = null;
+            Ui.Run(Open, form =>
+            {
+                Clipboard.SetText("copied text");
+                return true;
+            }, Finished, form =>
             {
                 Ui.Get<Button>(form, "btnClean").PerformClick();
                 return true;
-            }, form => Ui.Text(form, "label4") == "Clean Finished");
+            }, form => Ui.Text(form, "label4") == "Clean Finished", form =>
+            {
+                clipboard = Clipboard.GetText();
+                return true;
+            });
+            Assert.Equal("", clipboard);
             Assert.False(File.Exists(bigTemp) || File.Exists(smallTemp) || File.Exists(thumbs) || File.Exists(recent) || File.Exists(broken));
             Assert.True(File.Exists(good) && File.Exists(target));
             Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(user.Trash, "files")));
             Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(user.Trash, "info")));
             Settings saved = MainMethods.LoadProgramSettings();
-            Assert.Equal((ulong)(3 * 1048576 + 1000 + 5000 + 2048 + shortcuts), saved.TotalSaved);
+            Assert.Equal((ulong)(3 * 1048576 + 1000 + 5000 + 2048 + shortcuts + "copied text".Length), saved.TotalSaved);
             Assert.NotNull(saved.LastScan);
         }
 
