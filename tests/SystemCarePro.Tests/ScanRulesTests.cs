@@ -26,19 +26,9 @@ namespace SystemCareProTests
             return new Junk { Name = fullPath, Enabled = enabled, Paths = new List<SystemCarePro.Path> { path } };
         }
 
-        static List<string> Details(Form form, string label)
-        {
-            Ui.Get<ToolStripLabel>(form, label).PerformClick();
-            return Ui.Get<ListBox>(form, "listBox1").Items.Cast<string>().ToList();
-        }
-
         static void ScanThenClean(List<Section> sections, System.Func<Form, bool> afterScan)
         {
-            Ui.Run(() => new FrmScan(sections, new Settings()), form => Ui.Get<Panel>(form, "panel5").Visible, afterScan, form =>
-            {
-                Ui.Get<Button>(form, "btnClean").PerformClick();
-                return true;
-            }, form => Ui.Text(form, "label4") == "Clean Finished");
+            Ui.Run(() => new FrmScan(sections, new Settings()), Ui.ScanFinished, afterScan, Ui.CleanNow, Ui.CleanFinished);
         }
 
         [Fact]
@@ -59,9 +49,9 @@ namespace SystemCareProTests
                 using (new FileStream(locked, FileMode.Open, FileAccess.Read, FileShare.None))
                     ScanThenClean(sections, form =>
                     {
-                        Assert.Equal(new[] { log, data }.OrderBy(f => f), Details(form, "btnWindowsExplorer").OrderBy(f => f));
+                        Assert.Equal(new[] { log, data }.OrderBy(f => f), Ui.Details(form, "btnWindowsExplorer").OrderBy(f => f));
                         Assert.Equal(10000L, Ui.Get<ToolStripLabel>(form, "btnWindowsExplorer").Tag);
-                        Assert.Equal(new[] { profile + "\\History" }, Details(form, "btnSystem"));
+                        Assert.Equal(new[] { profile + "\\History" }, Ui.Details(form, "btnSystem"));
                         Assert.False(Ui.Get<ToolStripLabel>(form, "btnAdvanced").Visible);
                         Assert.Equal("3 items", Ui.Text(form, "lblTotalJunks"));
                         return true;
@@ -93,9 +83,9 @@ namespace SystemCareProTests
                 };
                 ScanThenClean(sections, form =>
                 {
-                    Assert.StartsWith("Registry Key Data : ", Assert.Single(Details(form, "btnUtilities")));
+                    Assert.StartsWith("Registry Key Data : ", Assert.Single(Ui.Details(form, "btnUtilities")));
                     Assert.Equal("2", Ui.Get<ToolStripLabel>(form, "btnUtilities").Tag.ToString());
-                    Assert.Equal(new[] { @"Registry Key Data : C:\a.txt", "Registry Key Data : xyz" }, Details(form, "btnWindowsApps"));
+                    Assert.Equal(new[] { @"Registry Key Data : C:\a.txt", "Registry Key Data : xyz" }, Ui.Details(form, "btnWindowsApps"));
                     Assert.Equal("11", Ui.Get<ToolStripLabel>(form, "btnWindowsApps").Tag.ToString());
                     return true;
                 });

@@ -43,15 +43,10 @@ namespace SystemCareProTests
             return new FrmScan(MainMethods.LoadSections(), MainMethods.LoadProgramSettings());
         }
 
-        static bool Finished(Form form)
-        {
-            return Ui.Get<Panel>(form, "panel5").Visible;
-        }
-
         [Fact]
         public void ScanFindsTheJunkOfEverySectionAndShowsTheSizes()
         {
-            Ui.Run(Open, Finished, form =>
+            Ui.Run(Open, Ui.ScanFinished, form =>
             {
                 long explorer = new FileInfo(recent).Length + 2048 + new FileInfo(broken).Length;
                 Assert.Equal("Windows Explorer - " + explorer / 1024 + " KB", Ui.Text(form, "btnWindowsExplorer"));
@@ -66,16 +61,12 @@ namespace SystemCareProTests
         [Fact]
         public void SectionDetailsListTheItemsFoundWithTheirCountAndSize()
         {
-            Ui.Run(Open, Finished, form =>
+            Ui.Run(Open, Ui.ScanFinished, form =>
             {
-                Ui.Get<ToolStripLabel>(form, "btnSystem").PerformClick();
-                var items = Ui.Get<ListBox>(form, "listBox1").Items.Cast<string>().ToList();
-                Assert.Equal(new[] { "big.tmp", "small.tmp", "Recycle Bin" }, items.Select(Path.GetFileName));
+                Assert.Equal(new[] { "big.tmp", "small.tmp", "Recycle Bin" }, Ui.Details(form, "btnSystem").Select(Path.GetFileName));
                 Assert.Equal("3 items", Ui.Text(form, "lblSectionJunks"));
                 Assert.Equal("3 MB", Ui.Text(form, "lblSectionJunksSize"));
-                Ui.Get<ToolStripLabel>(form, "btnWindowsExplorer").PerformClick();
-                items = Ui.Get<ListBox>(form, "listBox1").Items.Cast<string>().ToList();
-                Assert.Equal(new[] { "report.lnk", "thumbcache_32.db", "broken.lnk" }, items.Select(Path.GetFileName));
+                Assert.Equal(new[] { "report.lnk", "thumbcache_32.db", "broken.lnk" }, Ui.Details(form, "btnWindowsExplorer").Select(Path.GetFileName));
                 Assert.EndsWith(" KB", Ui.Text(form, "lblSectionJunksSize"));
                 return true;
             });
@@ -90,11 +81,7 @@ namespace SystemCareProTests
             {
                 Clipboard.SetText("copied text");
                 return true;
-            }, Finished, form =>
-            {
-                Ui.Get<Button>(form, "btnClean").PerformClick();
-                return true;
-            }, form => Ui.Text(form, "label4") == "Clean Finished", form =>
+            }, Ui.ScanFinished, Ui.CleanNow, Ui.CleanFinished, form =>
             {
                 clipboard = Clipboard.GetText();
                 return true;
@@ -137,11 +124,7 @@ namespace SystemCareProTests
             {
                 Ui.Get<CheckBox>(form, "chkShutdwonClean").Checked = true;
                 return true;
-            }, Finished, form =>
-            {
-                Ui.Get<Button>(form, "btnClean").PerformClick();
-                return true;
-            }, form => File.Exists(log), form =>
+            }, Ui.ScanFinished, Ui.CleanNow, form => File.Exists(log), form =>
             {
                 Assert.EndsWith("Shutdown -s -t 10", File.ReadAllText(log).Trim());
                 Assert.Equal("Clean Finished", Ui.Text(form, "label4"));
@@ -157,11 +140,9 @@ namespace SystemCareProTests
             user.File(Path.Combine(user.Config, profiles, "a1b2.other", "cookies.sqlite"), 10);
             string cookies = user.File(Path.Combine(user.Config, profiles, "x1y2.default-release", "cookies.sqlite"), 4096);
             string entry = user.File(Path.Combine(user.Data, profiles, "x1y2.default-release", "cache2", "entries", "E1"), 8192);
-            Ui.Run(Open, Finished, form =>
+            Ui.Run(Open, Ui.ScanFinished, form =>
             {
-                Ui.Get<ToolStripLabel>(form, "btnFirefox").PerformClick();
-                var items = Ui.Get<ListBox>(form, "listBox1").Items.Cast<string>();
-                Assert.Equal(new[] { entry, cookies }, items.Select(i => i.Replace('\\', '/')));
+                Assert.Equal(new[] { entry, cookies }, Ui.Details(form, "btnFirefox").Select(i => i.Replace('\\', '/')));
                 Assert.Equal("Mozilla Firefox - 12 KB", Ui.Text(form, "btnFirefox"));
                 return true;
             });

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -94,6 +96,30 @@ namespace SystemCareProTests
         public static string Text(Form form, string control)
         {
             return Get<dynamic>(form, control).Text;
+        }
+
+        // The steps and reads that the scan window's tests share.
+        public static bool ScanFinished(Form form)
+        {
+            return Get<Panel>(form, "panel5").Visible;
+        }
+
+        public static bool CleanNow(Form form)
+        {
+            Get<Button>(form, "btnClean").PerformClick();
+            return true;
+        }
+
+        public static bool CleanFinished(Form form)
+        {
+            return Text(form, "label4") == "Clean Finished";
+        }
+
+        /// <summary>Clicks a section's label and gives the items that its details list.</summary>
+        public static List<string> Details(Form form, string label)
+        {
+            Get<ToolStripLabel>(form, label).PerformClick();
+            return Get<ListBox>(form, "listBox1").Items.Cast<string>().ToList();
         }
     }
 
