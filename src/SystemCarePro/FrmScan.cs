@@ -355,7 +355,7 @@ namespace SystemCarePro
                                                     {
                                                         if (Directory.Exists(PathFound))
                                                         {
-                                                            foreach (string itms in Directory.GetFiles(PathFound))
+                                                            foreach (string itms in MainMethods.GetFiles(PathFound))
                                                             {
                                                                 // Locked files are skipped entirely: they are not
                                                                 // counted, listed or deleted.
@@ -381,7 +381,7 @@ namespace SystemCarePro
                                                         {
                                                             if (Directory.Exists(PathFound))
                                                             {
-                                                                foreach (string itms in Directory.GetFiles(PathFound, FileName, SearchOption.TopDirectoryOnly))
+                                                                foreach (string itms in MainMethods.GetFiles(PathFound, FileName, SearchOption.TopDirectoryOnly))
                                                                 {
                                                                     if (MainMethods.IsFileLocked(itms))
                                                                         continue;
@@ -400,7 +400,7 @@ namespace SystemCarePro
                                                         {
                                                             if (Directory.Exists(PathFound))
                                                             {
-                                                                foreach (string itms in Directory.GetFiles(PathFound, FileName))
+                                                                foreach (string itms in MainMethods.GetFiles(PathFound, FileName))
                                                                 {
                                                                     if (MainMethods.IsFileLocked(itms))
                                                                         continue;
@@ -443,7 +443,7 @@ namespace SystemCarePro
                                         {
                                             if (Directory.Exists(PathFound))
                                             {
-                                                foreach (string itms in Directory.GetFiles(PathFound))
+                                                foreach (string itms in MainMethods.GetFiles(PathFound))
                                                 {
                                                     if (MainMethods.IsFileLocked(itms))
                                                         continue;
@@ -532,12 +532,16 @@ namespace SystemCarePro
 
                                         if (Directory.Exists(PathFound))
                                         {
-                                            // A shortcut counts when File.Exists is false for its
-                                            // resolved target. Only the folder's top level is
-                                            // searched.
-                                            foreach (string itms in Directory.GetFiles(PathFound, "*.lnk"))
+                                            // A shortcut counts when its resolved target names no
+                                            // existing file or folder; one without a target path,
+                                            // as to a virtual item, and a locked one are kept. Only
+                                            // the folder's top level is searched.
+                                            foreach (string itms in MainMethods.GetFiles(PathFound, "*.lnk"))
                                             {
-                                                if (!File.Exists(MainMethods.GetShortcutTargetFile(itms)))
+                                                if (MainMethods.IsFileLocked(itms))
+                                                    continue;
+                                                string Target = MainMethods.GetShortcutTargetFile(itms);
+                                                if (!string.IsNullOrEmpty(Target) && !File.Exists(Target) && !Directory.Exists(Target))
                                                 {
                                                     var ItemSize = MainMethods.GetFileSize(itms);
                                                     TotalJunks = TotalJunks + ItemSize;

@@ -40,18 +40,35 @@ namespace SystemCarePro
         }
 
         /// <summary>
-        /// True when the file cannot be opened for exclusive use, as while another program holds it.
+        /// True when the file cannot be opened for exclusive writing, as while another program holds
+        /// it or it is read-only, so that it could not be deleted either.
         /// </summary>
         public static bool IsFileLocked(string path)
         {
             try
             {
-                using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None))
+                using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
                     return false;
             }
             catch (Exception)
             {
                 return true;
+            }
+        }
+
+        /// <summary>
+        /// The files of a folder as Directory.GetFiles gives them, or none where the folder denies
+        /// listing.
+        /// </summary>
+        public static string[] GetFiles(string path, string pattern = "*", SearchOption option = SearchOption.TopDirectoryOnly)
+        {
+            try
+            {
+                return Directory.GetFiles(path, pattern, option);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return new string[0];
             }
         }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -32,7 +33,7 @@ namespace SystemCareProTests
         }
 
         [Fact]
-        public void FilesAreTakenWholeFolderOrByNameAndLockedOrDisabledOnesAreLeft()
+        public void FilesAreTakenWholeFolderOrByNameAndLockedReadOnlyOrDisabledOnesAreLeft()
         {
             using (var user = new UserFolders())
             {
@@ -40,24 +41,35 @@ namespace SystemCareProTests
                 string log = user.File(Path.Combine(folder, "a.log"), 3000), data = user.File(Path.Combine(folder, "b.dat"), 7000);
                 string locked = user.File(Path.Combine(folder, "locked.tmp"), 100), sub = user.File(Path.Combine(folder, "sub", "c.log"), 10);
                 string history = user.File(Path.Combine(profile, "History"), 500), other = user.File(Path.Combine(profile, "Other"), 10);
+                string readOnly = user.File(Path.Combine(folder, "readonly.tmp"), 100);
+                File.SetAttributes(readOnly, FileAttributes.ReadOnly);
+                // Root deletes a read-only file all the same, but not an immutable one.
+                Process.Start("chattr", "+i " + readOnly).WaitForExit();
                 var sections = new List<Section>
                 {
                     Section(1, Junk(true, folder, "del")),
                     Section(2, Junk(true, profile, "del", "History", "Missing")),
                     Section(3, Junk(false, profile, "del", "Other")),
                 };
-                using (new FileStream(locked, FileMode.Open, FileAccess.Read, FileShare.None))
-                    ScanThenClean(sections, form =>
-                    {
-                        Assert.Equal(new[] { log, data }.OrderBy(f => f), Ui.Details(form, "btnWindowsExplorer").OrderBy(f => f));
-                        Assert.Equal(10000L, Ui.Get<ToolStripLabel>(form, "btnWindowsExplorer").Tag);
-                        Assert.Equal(new[] { profile + "\\History" }, Ui.Details(form, "btnSystem"));
-                        Assert.False(Ui.Get<ToolStripLabel>(form, "btnAdvanced").Visible);
-                        Assert.Equal("3 items", Ui.Text(form, "lblTotalJunks"));
-                        return true;
-                    });
+                try
+                {
+                    using (new FileStream(locked, FileMode.Open, FileAccess.Read, FileShare.None))
+                        ScanThenClean(sections, form =>
+                        {
+                            Assert.Equal(new[] { log, data }.OrderBy(f => f), Ui.Details(form, "btnWindowsExplorer").OrderBy(f => f));
+                            Assert.Equal(10000L, Ui.Get<ToolStripLabel>(form, "btnWindowsExplorer").Tag);
+                            Assert.Equal(new[] { profile + "\\History" }, Ui.Details(form, "btnSystem"));
+                            Assert.False(Ui.Get<ToolStripLabel>(form, "btnAdvanced").Visible);
+                            Assert.Equal("3 items", Ui.Text(form, "lblTotalJunks"));
+                            return true;
+                        });
+                }
+                finally
+                {
+                    Process.Start("chattr", "-i " + readOnly).WaitForExit();
+                }
                 Assert.False(File.Exists(log) || File.Exists(data) || File.Exists(history));
-                Assert.True(File.Exists(locked) && File.Exists(sub) && File.Exists(other));
+                Assert.True(File.Exists(locked) && File.Exists(readOnly) && File.Exists(sub) && File.Exists(other));
             }
         }
 

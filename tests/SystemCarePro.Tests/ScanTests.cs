@@ -13,7 +13,7 @@ namespace SystemCareProTests
     public class ScanTests : System.IDisposable
     {
         readonly UserFolders user = new UserFolders();
-        readonly string bigTemp, smallTemp, thumbs, recent, broken, good, target;
+        readonly string bigTemp, smallTemp, thumbs, recent, broken, good, target, folderLink, virtualLink;
 
         public ScanTests()
         {
@@ -29,6 +29,10 @@ namespace SystemCareProTests
             UserFolders.Shortcut(broken, "/nowhere/gone.exe");
             good = Path.Combine(user.Desktop, "good.lnk");
             UserFolders.Shortcut(good, target);
+            folderLink = Path.Combine(user.Desktop, "folder.lnk");
+            UserFolders.Shortcut(folderLink, user.Root);
+            virtualLink = Path.Combine(user.Desktop, "virtual.lnk");
+            UserFolders.Shortcut(virtualLink, null);
             user.File(Path.Combine(user.Trash, "files", "old.bin"), 5000);
             user.File(Path.Combine(user.Trash, "info", "old.bin.trashinfo"), 50);
         }
@@ -88,7 +92,7 @@ namespace SystemCareProTests
             });
             Assert.Equal("", clipboard);
             Assert.False(File.Exists(bigTemp) || File.Exists(smallTemp) || File.Exists(thumbs) || File.Exists(recent) || File.Exists(broken));
-            Assert.True(File.Exists(good) && File.Exists(target));
+            Assert.True(File.Exists(good) && File.Exists(target) && File.Exists(folderLink) && File.Exists(virtualLink));
             Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(user.Trash, "files")));
             Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(user.Trash, "info")));
             Settings saved = MainMethods.LoadProgramSettings();

@@ -151,7 +151,10 @@ namespace SystemCareProTests
             return path;
         }
 
-        /// <summary>Writes a .lnk file whose LinkInfo holds the target as its local base path.</summary>
+        /// <summary>
+        /// Writes a .lnk file whose LinkInfo holds the target as its local base path; with no
+        /// target, one with no LinkInfo, as to a virtual item.
+        /// </summary>
         public static void Shortcut(string lnk, string target)
         {
             byte[] local = Encoding.UTF8.GetBytes(target + "\0");
@@ -159,8 +162,10 @@ namespace SystemCareProTests
             {
                 w.Write(0x4C);
                 w.Write(new Guid("00021401-0000-0000-C000-000000000046").ToByteArray());
-                w.Write(2);
+                w.Write(target == null ? 0 : 2);
                 w.Write(new byte[52]);
+                if (target == null)
+                    return;
                 int volumeAt = 28, localAt = volumeAt + 17, suffixAt = localAt + local.Length;
                 foreach (int i in new[] { suffixAt + 1, 28, 1, volumeAt, localAt, 0, suffixAt, 17, 3, 0, 16 })
                     w.Write(i);
