@@ -5,8 +5,9 @@ using System.Windows.Forms;
 namespace SystemCarePro
 {
     /// <summary>
-    /// Starts the given process as it is created, so a failure to start reaches the caller, then
-    /// waits and closes itself once the process has exited.
+    /// Starts the given process as it is created, before its timer, so a failure to start reaches
+    /// the caller and leaves nothing ticking, then waits and closes itself once the process has
+    /// exited.
     /// </summary>
     public partial class FrmCheckProcess : Form
     {
@@ -14,9 +15,9 @@ namespace SystemCarePro
 
         public FrmCheckProcess(Process process)
         {
-            InitializeComponent();
             CheckedProcess = process;
             CheckedProcess.Start();
+            InitializeComponent();
         }
 
         private void timer1_Tick(object sender, EventArgs e)

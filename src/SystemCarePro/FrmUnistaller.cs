@@ -33,7 +33,7 @@ namespace SystemCarePro
                 System.Threading.Thread.Sleep(1200);      
                 {
                     var withBlock = new Microsoft.VisualBasic.Devices.Computer();
-                    foreach (string SubKeyNameS in withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall").GetSubKeyNames())
+                    foreach (string SubKeyNameS in withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall")?.GetSubKeyNames() ?? new string[0])
                     {
                         SoftwaresData Software = new SoftwaresData();
                         try
@@ -131,7 +131,7 @@ namespace SystemCarePro
                     // The explicit 64-bit view reads the 64-bit Uninstall key whatever the bitness
                     // of this process. 32-bit programs are read separately from Wow6432Node below.
                     var withBlock = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
-                    foreach (string SubKeyNameS in withBlock.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall").GetSubKeyNames())
+                    foreach (string SubKeyNameS in withBlock.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall")?.GetSubKeyNames() ?? new string[0])
                     {
                         SoftwaresData Software = new SoftwaresData();
                         if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayName") == null)
@@ -168,7 +168,7 @@ namespace SystemCarePro
                             Software.SoftwareIcon = "-";
                         }
 
-                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate") == null)
+                        if (Convert.ToString(RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate")).Length < 6)
                         {
                             Software.InstallationDate = "-";
                         }
@@ -176,7 +176,7 @@ namespace SystemCarePro
                         {
                             string dd = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate").ToString();
                             // Same yyyyMMdd split, for example "20190315" becomes "2019\03\15".
-                            // There is no try here, so the value needs at least 6 characters.
+                            // A value shorter than 6 characters, as an empty one, shows "-" above.
                             dd = dd.Substring(0, 4) + @"\" + dd.Substring(4, 2) + @"\" + dd.Substring(6);
                             Software.InstallationDate = dd;
                         }
@@ -204,7 +204,7 @@ namespace SystemCarePro
                 {
                     var withBlock = new Microsoft.VisualBasic.Devices.Computer();
                     System.Threading.Thread.Sleep(200);
-                    foreach (string SubKeyNameS in withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall").GetSubKeyNames())
+                    foreach (string SubKeyNameS in withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall")?.GetSubKeyNames() ?? new string[0])
                     {
                         SoftwaresData Software = new SoftwaresData();
                         if (withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayName") != null)
@@ -243,7 +243,7 @@ namespace SystemCarePro
                             Software.SoftwareVersion = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayVersion").ToString();
                         }
 
-                        if (withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate") == null)
+                        if (Convert.ToString(withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate")).Length < 6)
                         {
                             Software.InstallationDate = "-";
                         }
@@ -251,7 +251,7 @@ namespace SystemCarePro
                         {
                             string dd = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate").ToString();
                             // Same yyyyMMdd split as the other two sources, for example "20190315"
-                            // becomes "2019\03\15".
+                            // becomes "2019\03\15"; a value shorter than 6 characters shows "-".
                             dd = dd.Substring(0, 4) + @"\" + dd.Substring(4, 2) + @"\" + dd.Substring(6);
                             Software.InstallationDate = dd;
                         }
@@ -299,9 +299,10 @@ namespace SystemCarePro
                     if (File.Exists(software.SoftwareIcon))
                     {
                         var fileInfo = new FileInfo(software.SoftwareIcon);
-                        // This is an exact, case-sensitive match, so ".ICO" misses here. An icon
-                        // path ending in ".exe" in any case falls through to the next branch.
-                        if (IconExts.Contains(fileInfo.Extension))
+                        // The extension is matched in lower case, so ".ICO" is taken too. An icon
+                        // path ending in ".exe" in any case falls through to the next branch, and
+                        // any other file gets the default image 0.
+                        if (IconExts.Contains(fileInfo.Extension.ToLower()))
                         {
                             Image Icon = Image.FromFile(software.SoftwareIcon);
                             imageList1.Images.Add(Icon);
@@ -316,6 +317,10 @@ namespace SystemCarePro
                             IconIndex += 1;
                             Item.ImageIndex = IconIndex;
                             (Icon).Dispose();
+                        }
+                        else
+                        {
+                            Item.ImageIndex = 0;
                         }
                     }
                     else
@@ -371,10 +376,10 @@ namespace SystemCarePro
 
                 try
                 {
-                    // Any exception from starting or waiting on the uninstaller is swallowed, and
-                    // the list is not refreshed afterwards.
+                    // Any exception from starting or waiting on the uninstaller is shown in a
+                    // message box, and the list is not refreshed afterwards.
                     var Install = new System.Diagnostics.Process();
-                    Install.StartInfo.FileName = UninstallString;
+                    Install.StartInfo = MainMethods.GetCommandStartInfo(UninstallString);
                     var v = new FrmCheckProcess(Install);
                     var f = new FrmBack();
                     // The FrmBack form is shown modeless and owned by this window. ShowDialog then
@@ -388,6 +393,7 @@ namespace SystemCarePro
                 }
                 catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
             else if (AllSoftwares[Index].RegistreKey == "HLM:WOW6432")
@@ -405,7 +411,7 @@ namespace SystemCarePro
                 try
                 {
                     var Install = new System.Diagnostics.Process();
-                    Install.StartInfo.FileName = UninstallString;
+                    Install.StartInfo = MainMethods.GetCommandStartInfo(UninstallString);
                     var v = new FrmCheckProcess(Install);
                     var f = new FrmBack();
                     f.Show(this);
@@ -416,6 +422,7 @@ namespace SystemCarePro
                 }
                 catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
             else if (AllSoftwares[Index].RegistreKey == "HCU")
@@ -433,7 +440,7 @@ namespace SystemCarePro
                 try
                 {
                     var Install = new System.Diagnostics.Process();
-                    Install.StartInfo.FileName = UninstallString;
+                    Install.StartInfo = MainMethods.GetCommandStartInfo(UninstallString);
                     var v = new FrmCheckProcess(Install);
                     var f = new FrmBack();
                     f.Show(this);
@@ -444,6 +451,7 @@ namespace SystemCarePro
                 }
                 catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
         }

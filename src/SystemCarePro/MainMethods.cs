@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -97,6 +98,28 @@ namespace SystemCarePro
             dynamic shell = Interaction.CreateObject("WScript.Shell");
             IWshShortcut link = (IWshShortcut)shell.CreateShortcut(shortcut);
             return link.TargetPath;
+        }
+
+        /// <summary>
+        /// The program and the arguments of a command line as the registry keeps it. A quoted
+        /// program ends at its closing quote. An unquoted one may hold spaces, as Windows reads it:
+        /// it is the shortest part before a space that names a file, else the whole line where that
+        /// names a file, else the part before the first space.
+        /// </summary>
+        public static ProcessStartInfo GetCommandStartInfo(string command)
+        {
+            int quote = command.StartsWith("\"") ? command.IndexOf('"', 1) : -1;
+            if (quote > 0)
+                return new ProcessStartInfo(command.Substring(1, quote - 1), command.Substring(quote + 1).Trim());
+            int split = -1;
+            for (int space = command.IndexOf(' '); space > 0 && split < 0; space = command.IndexOf(' ', space + 1))
+                if (File.Exists(command.Substring(0, space)))
+                    split = space;
+            if (split < 0 && !File.Exists(command))
+                split = command.IndexOf(' ');
+            if (split < 0)
+                return new ProcessStartInfo(command);
+            return new ProcessStartInfo(command.Substring(0, split), command.Substring(split + 1).Trim());
         }
 
         public static List<Section> LoadSections()
