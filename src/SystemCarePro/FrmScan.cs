@@ -405,7 +405,7 @@ namespace SystemCarePro
                                                                     if (MainMethods.IsFileLocked(itms))
                                                                         continue;
                                                                     var ItemSize = MainMethods.GetFileSize(itms);
-                                                                    TotalJunks = TotalJunks + ItemSize; ;
+                                                                    TotalJunks = TotalJunks + ItemSize;
                                                                     details.AllFiles.Add(itms);
                                                                     details.Size = details.Size + ItemSize;
                                                                     if (IsClean)
@@ -516,9 +516,8 @@ namespace SystemCarePro
                                     }
                                     else if (p.Operation == "delRecycleBin")
                                     {
-                                        // Parsed through ToString so that GetRecycleSize's result
-                                        // becomes a long. The whole bin is one listed item.
-                                        long ItemSize = long.Parse(MainMethods.GetRecycleSize().ToString());
+                                        // The whole bin is one listed item.
+                                        long ItemSize = MainMethods.GetRecycleSize();
                                         TotalJunks = TotalJunks + ItemSize;
                                         details.AllFiles.Add("Recycle Bin");
                                         details.Size = details.Size + ItemSize;
@@ -628,7 +627,7 @@ namespace SystemCarePro
                 {
                     ProgramSettings.LastScan = DateTime.Now;
                     // Adds this pass's total, which includes any registry and clipboard counts.
-                    ProgramSettings.TotalSaved = ProgramSettings.TotalSaved + ulong.Parse(TotalJunks.ToString());
+                    ProgramSettings.TotalSaved = ProgramSettings.TotalSaved + (ulong)TotalJunks;
                     btnClean.Visible = false;
                     label4.Text = "Clean Finished";
                     if (ProgramSettings.ShutdownAfterClean)
@@ -722,7 +721,7 @@ namespace SystemCarePro
             // the clicked label to its ScanDetails. det is null for a section that added no entry.
             // FrmScan_Load hides the labels of sections with no enabled junks, the same test
             // StartScan uses to skip them.
-            ScanDetails det = scanDetails.Where(u => u.SectionID == int.Parse(lbl.MergeIndex.ToString())).FirstOrDefault();
+            ScanDetails det = scanDetails.Where(u => u.SectionID == lbl.MergeIndex).FirstOrDefault();
             if (det.AllFiles != null)
             {
                 foreach (string f in det.AllFiles)

@@ -308,7 +308,7 @@ namespace SystemCarePro
                             imageList1.Images.Add(Icon);
                             IconIndex += 1;
                             Item.ImageIndex = IconIndex;
-                            (Icon).Dispose();
+                            Icon.Dispose();
                         }
                         else if(software.SoftwareIcon.ToLower().Contains(".exe"))
                         {
@@ -316,7 +316,7 @@ namespace SystemCarePro
                             imageList1.Images.Add(Icon);
                             IconIndex += 1;
                             Item.ImageIndex = IconIndex;
-                            (Icon).Dispose();
+                            Icon.Dispose();
                         }
                         else
                         {
