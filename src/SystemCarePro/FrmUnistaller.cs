@@ -32,8 +32,8 @@ namespace SystemCarePro
                 // scan starts.
                 System.Threading.Thread.Sleep(1200);      
                 {
-                    var withBlock = new Microsoft.VisualBasic.Devices.Computer();
-                    foreach (string SubKeyNameS in withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall")?.GetSubKeyNames() ?? new string[0])
+                    var Computer = new Microsoft.VisualBasic.Devices.Computer();
+                    foreach (string SubKeyName in Computer.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall")?.GetSubKeyNames() ?? new string[0])
                     {
                         SoftwaresData Software = new SoftwaresData();
                         try
@@ -41,7 +41,7 @@ namespace SystemCarePro
                             // When DisplayName is missing, GetValue returns null and ToString
                             // throws. The catch then skips the entry, so unnamed keys never reach
                             // the list.
-                            Software.SoftwareName = withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayName").ToString();
+                            Software.SoftwareName = Computer.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayName").ToString();
                         }
                         catch (Exception ex)
                         {
@@ -51,7 +51,7 @@ namespace SystemCarePro
                         {
                             // A missing Publisher, DisplayVersion or DisplayIcon throws the same
                             // way and is shown as "-" instead of dropping the entry.
-                            Software.SoftwarePublisher = withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("Publisher").ToString();
+                            Software.SoftwarePublisher = Computer.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("Publisher").ToString();
                         }
                         catch (Exception ex)
                         {
@@ -60,7 +60,7 @@ namespace SystemCarePro
 
                         try
                         {
-                            Software.SoftwareVersion = withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayVersion").ToString();
+                            Software.SoftwareVersion = Computer.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayVersion").ToString();
                         }
                         catch (Exception ex)
                         {
@@ -69,7 +69,7 @@ namespace SystemCarePro
 
                         try
                         {
-                            Software.SoftwareIcon = withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayIcon").ToString();
+                            Software.SoftwareIcon = Computer.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayIcon").ToString();
                         }
                         catch (Exception ex)
                         {
@@ -78,18 +78,18 @@ namespace SystemCarePro
 
                         try
                         {
-                            if (withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate") == null)
+                            if (Computer.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("InstallDate") == null)
                             {
                                 Software.InstallationDate = "-";
                             }
                             else
                             {
-                                string dd = withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate").ToString();
+                                string InstallDate = Computer.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("InstallDate").ToString();
                                 // InstallDate is cut as yyyyMMdd, for example "20190315" becomes
                                 // "2019\03\15". A value shorter than 6 characters makes Substring
                                 // throw, which the catch below turns into "-".
-                                dd = dd.Substring(0, 4) + @"\" + dd.Substring(4, 2) + @"\" + dd.Substring(6);
-                                Software.InstallationDate = dd;
+                                InstallDate = InstallDate.Substring(0, 4) + @"\" + InstallDate.Substring(4, 2) + @"\" + InstallDate.Substring(6);
+                                Software.InstallationDate = InstallDate;
                             }
                         }
                         catch (Exception ex)
@@ -100,11 +100,11 @@ namespace SystemCarePro
                         // compared in button1_Click exactly. An entry with any other tag does
                         // nothing when uninstalled.
                         Software.RegistreKey = "HCU";
-                        Software.SoftwareKeyName = SubKeyNameS;
+                        Software.SoftwareKeyName = SubKeyName;
                         string UninstallString = "";
                         try
                         {
-                            UninstallString = withBlock.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("UninstallString").ToString();
+                            UninstallString = Computer.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("UninstallString").ToString();
                         }
                         catch (Exception ex)
                         {
@@ -130,63 +130,63 @@ namespace SystemCarePro
                 {
                     // The explicit 64-bit view reads the 64-bit Uninstall key whatever the bitness
                     // of this process. 32-bit programs are read separately from Wow6432Node below.
-                    var withBlock = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
-                    foreach (string SubKeyNameS in withBlock.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall")?.GetSubKeyNames() ?? new string[0])
+                    var LocalMachine64 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
+                    foreach (string SubKeyName in LocalMachine64.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall")?.GetSubKeyNames() ?? new string[0])
                     {
                         SoftwaresData Software = new SoftwaresData();
-                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayName") == null)
+                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayName") == null)
                         {
                             continue;
                         }
 
-                        Software.SoftwareName = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayName").ToString();
+                        Software.SoftwareName = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayName").ToString();
 
-                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("Publisher") == null)
+                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("Publisher") == null)
                         {
                             Software.SoftwarePublisher = "-";
                         }
                         else
                         {
-                            Software.SoftwarePublisher = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("Publisher").ToString();
+                            Software.SoftwarePublisher = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("Publisher").ToString();
                         }
 
-                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayVersion") != null)
+                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayVersion") != null)
                         {
-                            Software.SoftwareVersion = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayVersion").ToString();
+                            Software.SoftwareVersion = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayVersion").ToString();
                         }
                         else
                         {
                             Software.SoftwareVersion = "-";
                         }
 
-                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayIcon") != null)
+                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayIcon") != null)
                         {
-                            Software.SoftwareIcon = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayIcon").ToString();
+                            Software.SoftwareIcon = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayIcon").ToString();
                         }
                         else
                         {
                             Software.SoftwareIcon = "-";
                         }
 
-                        if (Convert.ToString(RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate")).Length < 6)
+                        if (Convert.ToString(RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("InstallDate")).Length < 6)
                         {
                             Software.InstallationDate = "-";
                         }
                         else
                         {
-                            string dd = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate").ToString();
+                            string InstallDate = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("InstallDate").ToString();
                             // Same yyyyMMdd split, for example "20190315" becomes "2019\03\15".
                             // A value shorter than 6 characters, as an empty one, shows "-" above.
-                            dd = dd.Substring(0, 4) + @"\" + dd.Substring(4, 2) + @"\" + dd.Substring(6);
-                            Software.InstallationDate = dd;
+                            InstallDate = InstallDate.Substring(0, 4) + @"\" + InstallDate.Substring(4, 2) + @"\" + InstallDate.Substring(6);
+                            Software.InstallationDate = InstallDate;
                         }
 
                         Software.RegistreKey = "HLM";
-                        Software.SoftwareKeyName = SubKeyNameS;
+                        Software.SoftwareKeyName = SubKeyName;
                         string UninstallString = "";
-                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("UninstallString") != null)
+                        if (RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("UninstallString") != null)
                         {
-                            UninstallString = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("UninstallString").ToString();
+                            UninstallString = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("UninstallString").ToString();
                         }
 
                         if (UninstallString != "")
@@ -202,66 +202,66 @@ namespace SystemCarePro
                 }));
 
                 {
-                    var withBlock = new Microsoft.VisualBasic.Devices.Computer();
+                    var Computer = new Microsoft.VisualBasic.Devices.Computer();
                     System.Threading.Thread.Sleep(200);
-                    foreach (string SubKeyNameS in withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall")?.GetSubKeyNames() ?? new string[0])
+                    foreach (string SubKeyName in Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall")?.GetSubKeyNames() ?? new string[0])
                     {
                         SoftwaresData Software = new SoftwaresData();
-                        if (withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayName") != null)
+                        if (Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayName") != null)
                         {
-                            Software.SoftwareName = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayName").ToString();
+                            Software.SoftwareName = Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayName").ToString();
                         }
                         else
                         {
                             continue;
                         }
 
-                        if (withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("Publisher") == null)
+                        if (Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("Publisher") == null)
                         {
                             Software.SoftwarePublisher = "-";
                         }
                         else
                         {
-                            Software.SoftwarePublisher = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("Publisher").ToString();
+                            Software.SoftwarePublisher = Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("Publisher").ToString();
                         }
 
-                        if (withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayIcon") == null)
+                        if (Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayIcon") == null)
                         {
                             Software.SoftwareIcon = "-";
                         }
                         else
                         {
-                            Software.SoftwareIcon = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayIcon").ToString();
+                            Software.SoftwareIcon = Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayIcon").ToString();
                         }
 
-                        if (withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayVersion") == null)
+                        if (Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayVersion") == null)
                         {
                             Software.SoftwareVersion = "-";
                         }
                         else
                         {
-                            Software.SoftwareVersion = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("DisplayVersion").ToString();
+                            Software.SoftwareVersion = Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("DisplayVersion").ToString();
                         }
 
-                        if (Convert.ToString(withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate")).Length < 6)
+                        if (Convert.ToString(Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("InstallDate")).Length < 6)
                         {
                             Software.InstallationDate = "-";
                         }
                         else
                         {
-                            string dd = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("InstallDate").ToString();
+                            string InstallDate = Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("InstallDate").ToString();
                             // Same yyyyMMdd split as the other two sources, for example "20190315"
                             // becomes "2019\03\15"; a value shorter than 6 characters shows "-".
-                            dd = dd.Substring(0, 4) + @"\" + dd.Substring(4, 2) + @"\" + dd.Substring(6);
-                            Software.InstallationDate = dd;
+                            InstallDate = InstallDate.Substring(0, 4) + @"\" + InstallDate.Substring(4, 2) + @"\" + InstallDate.Substring(6);
+                            Software.InstallationDate = InstallDate;
                         }
 
                         Software.RegistreKey = "HLM:WOW6432";
-                        Software.SoftwareKeyName = SubKeyNameS;
+                        Software.SoftwareKeyName = SubKeyName;
                         string UninstallString = "";
-                        if (withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("UninstallString") != null)
+                        if (Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("UninstallString") != null)
                         {
-                            UninstallString = withBlock.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyNameS).GetValue("UninstallString").ToString();
+                            UninstallString = Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + SubKeyName).GetValue("UninstallString").ToString();
                         }
 
                         if (UninstallString != "")
@@ -378,18 +378,18 @@ namespace SystemCarePro
                 {
                     // Any exception from starting or waiting on the uninstaller is shown in a
                     // message box, and the list is not refreshed afterwards.
-                    var Install = new System.Diagnostics.Process();
-                    Install.StartInfo = MainMethods.GetCommandStartInfo(UninstallString);
-                    var v = new FrmCheckProcess(Install);
-                    var f = new FrmBack();
+                    var UninstallProcess = new System.Diagnostics.Process();
+                    UninstallProcess.StartInfo = MainMethods.GetCommandStartInfo(UninstallString);
+                    var CheckProcess = new FrmCheckProcess(UninstallProcess);
+                    var Back = new FrmBack();
                     // The FrmBack form is shown modeless and owned by this window. ShowDialog then
                     // blocks until the process dialog closes, after which the FrmBack form is
                     // closed.
-                    f.Show(this);
-                    f.BringToFront();
-                    v.BringToFront();
-                    v.ShowDialog();
-                    f.Close();
+                    Back.Show(this);
+                    Back.BringToFront();
+                    CheckProcess.BringToFront();
+                    CheckProcess.ShowDialog();
+                    Back.Close();
                 }
                 catch (Exception ex)
                 {
@@ -398,11 +398,11 @@ namespace SystemCarePro
             }
             else if (AllSoftwares[Index].RegistreKey == "HLM:WOW6432")
             {
-                var org = new Microsoft.VisualBasic.Devices.Computer();
+                var Computer = new Microsoft.VisualBasic.Devices.Computer();
                 string RegistreName = AllSoftwares[Index].SoftwareKeyName;
                 try
                 {
-                    UninstallString = org.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + RegistreName).GetValue("UninstallString").ToString();
+                    UninstallString = Computer.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\" + RegistreName).GetValue("UninstallString").ToString();
                 }
                 catch (Exception ex)
                 {
@@ -410,15 +410,15 @@ namespace SystemCarePro
 
                 try
                 {
-                    var Install = new System.Diagnostics.Process();
-                    Install.StartInfo = MainMethods.GetCommandStartInfo(UninstallString);
-                    var v = new FrmCheckProcess(Install);
-                    var f = new FrmBack();
-                    f.Show(this);
-                    f.BringToFront();
-                    v.BringToFront();
-                    v.ShowDialog();
-                    f.Close();
+                    var UninstallProcess = new System.Diagnostics.Process();
+                    UninstallProcess.StartInfo = MainMethods.GetCommandStartInfo(UninstallString);
+                    var CheckProcess = new FrmCheckProcess(UninstallProcess);
+                    var Back = new FrmBack();
+                    Back.Show(this);
+                    Back.BringToFront();
+                    CheckProcess.BringToFront();
+                    CheckProcess.ShowDialog();
+                    Back.Close();
                 }
                 catch (Exception ex)
                 {
@@ -427,11 +427,11 @@ namespace SystemCarePro
             }
             else if (AllSoftwares[Index].RegistreKey == "HCU")
             {
-                var org = new Microsoft.VisualBasic.Devices.Computer();
+                var Computer = new Microsoft.VisualBasic.Devices.Computer();
                 string RegistreName = AllSoftwares[Index].SoftwareKeyName;
                 try
                 {
-                    UninstallString = org.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + RegistreName).GetValue("UninstallString").ToString();
+                    UninstallString = Computer.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\" + RegistreName).GetValue("UninstallString").ToString();
                 }
                 catch (Exception ex)
                 {
@@ -439,15 +439,15 @@ namespace SystemCarePro
 
                 try
                 {
-                    var Install = new System.Diagnostics.Process();
-                    Install.StartInfo = MainMethods.GetCommandStartInfo(UninstallString);
-                    var v = new FrmCheckProcess(Install);
-                    var f = new FrmBack();
-                    f.Show(this);
-                    f.BringToFront();
-                    v.BringToFront();
-                    v.ShowDialog();
-                    f.Close();
+                    var UninstallProcess = new System.Diagnostics.Process();
+                    UninstallProcess.StartInfo = MainMethods.GetCommandStartInfo(UninstallString);
+                    var CheckProcess = new FrmCheckProcess(UninstallProcess);
+                    var Back = new FrmBack();
+                    Back.Show(this);
+                    Back.BringToFront();
+                    CheckProcess.BringToFront();
+                    CheckProcess.ShowDialog();
+                    Back.Close();
                 }
                 catch (Exception ex)
                 {
