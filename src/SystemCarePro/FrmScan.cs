@@ -238,7 +238,7 @@ namespace SystemCarePro
                 // %. With 3 sections it is 33, ending at 99 %. Sections must not be empty, or 100
                 // / 0 throws DivideByZeroException.
                 float StepProgress = 100 / Sections.Count;
-                float InitalizeStep = 0;
+                float Progress = 0;
                 string ApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                 string LocalApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
                 string Windows = Environment.GetFolderPath(Environment.SpecialFolder.Windows);
@@ -278,11 +278,11 @@ namespace SystemCarePro
                 {
                     // The step is added before the skip test, so sections with no enabled junks
                     // still advance the percentage.
-                    InitalizeStep = InitalizeStep + StepProgress;
+                    Progress = Progress + StepProgress;
                     if (IsClean)
-                        label3.Text = "Cleanning... (" + InitalizeStep.ToString() + " %)";
+                        label3.Text = "Cleanning... (" + Progress.ToString() + " %)";
                     else
-                        label3.Text = "Scanning... (" + InitalizeStep.ToString() + " %)";
+                        label3.Text = "Scanning... (" + Progress.ToString() + " %)";
 
                     if (sec.Junks.Where(u => u.Enabled).Count() == 0)
                         continue;
